@@ -87,13 +87,5 @@ namespace Dalbetra.Windows.Forms
 				this.Invalidate();
 			}
 		}
-
-		protected override void OnItemClicked(ToolStripItemClickedEventArgs e)
-		{
-			TabStripButton tab = e.ClickedItem as TabStripButton;
-			if (tab != null)
-				this.SelectedTab = tab;
-			base.OnItemClicked(e);
-		}
 	}
 }

@@ -22,6 +22,7 @@ namespace Dalbetra.Windows.Forms
 			set
 			{
 				m_IsSelected = value;
+				this.Checked = value;
 				this.Invalidate();
 			}
 		}
@@ -78,6 +79,17 @@ namespace Dalbetra.Windows.Forms
 				if (this.Owner != null)
 					this.Owner.PerformLayout();
 			}
+		}
+
+		/// <summary>
+		/// 单击选项卡时选中它。
+		/// </summary>
+		protected override void OnClick(System.EventArgs e)
+		{
+			base.OnClick(e);
+			TabStrip strip = this.Owner as TabStrip;
+			if (strip != null)
+				strip.SelectedTab = this;
 		}
 
 		public override Size GetPreferredSize(Size constrainingSize)

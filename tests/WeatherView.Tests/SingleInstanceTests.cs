@@ -1,0 +1,13 @@
+using Xunit;
+
+namespace WeatherView.Tests
+{
+    public class SingleInstanceTests
+    {
+        [Fact]
+        public void GetRunningInstanceNeverReturnsTheCurrentProcess()
+        {
+            Assert.Null(SingleInstance.GetRunningInstance());
+        }
+    }
+}
