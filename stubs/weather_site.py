@@ -25,12 +25,13 @@ COLOURS = {128: (90, 150, 220), 64: (240, 200, 120), 48: (110, 190, 120)}
 
 
 def png(size):
-    """An opaque, single-colour PNG of size x size pixels."""
-    row = b'\0' + bytes(COLOURS.get(size, (200, 200, 200))) * size
+    """An opaque, single-colour RGBA PNG of size x size pixels (Mono paints no 24-bit PNG as a
+    form's background)."""
+    row = b'\0' + (bytes(COLOURS.get(size, (200, 200, 200))) + b'\xff') * size
 
     def chunk(kind, data):
         return struct.pack('>I', len(data)) + kind + data + struct.pack('>I', zlib.crc32(kind + data))
-    return (b'\x89PNG\r\n\x1a\n' + chunk(b'IHDR', struct.pack('>IIBBBBB', size, size, 8, 2, 0, 0, 0))
+    return (b'\x89PNG\r\n\x1a\n' + chunk(b'IHDR', struct.pack('>IIBBBBB', size, size, 8, 6, 0, 0, 0))
             + chunk(b'IDAT', zlib.compress(row * size)) + chunk(b'IEND', b''))
 
 
