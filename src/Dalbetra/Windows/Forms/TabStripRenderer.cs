@@ -11,6 +11,8 @@ namespace Dalbetra.Windows.Forms
 	internal class TabStripRenderer : ToolStripRenderer
 	{
 		private readonly TabStrip m_Strip;
+		private readonly ToolStripRenderer m_SystemRenderer = new ToolStripSystemRenderer();
+		private readonly ToolStripRenderer m_ProfessionalRenderer = new ToolStripProfessionalRenderer();
 
 		public TabStripRenderer(TabStrip strip)
 		{
@@ -24,9 +26,9 @@ namespace Dalbetra.Windows.Forms
 				switch (m_Strip.RenderStyle)
 				{
 					case ToolStripRenderMode.System:
-						return new ToolStripSystemRenderer();
+						return m_SystemRenderer;
 					case ToolStripRenderMode.Professional:
-						return new ToolStripProfessionalRenderer();
+						return m_ProfessionalRenderer;
 					default:
 						return ToolStripManager.Renderer;
 				}
