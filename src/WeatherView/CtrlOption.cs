@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Windows.Forms;
 
 namespace WeatherView
@@ -59,7 +58,7 @@ namespace WeatherView
             }
             else
             {
-                RegeditClass.RemoveShortCut(Path.Combine(startup, Path.GetFileNameWithoutExtension(Application.ExecutablePath) + ".lnk"));
+                RegeditClass.RemoveShortCut(RegeditClass.GetShortCutPath(Application.ExecutablePath, startup));
             }
         }
     }

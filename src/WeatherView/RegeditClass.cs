@@ -19,6 +19,14 @@ namespace WeatherView
         }
 
         /// <summary>
+        /// The shortcut CreateShortCut writes for applicationFile: "&lt;name&gt;.lnk" in outPath.
+        /// </summary>
+        public static string GetShortCutPath(string applicationFile, string outPath)
+        {
+            return Path.Combine(outPath, Path.GetFileNameWithoutExtension(applicationFile) + ".lnk");
+        }
+
+        /// <summary>
         /// Writes "&lt;name&gt;.lnk" into outPath. Where no "&lt;name&gt;.ico" sits beside the
         /// executable, one is extracted for the shortcut and deleted after saving.
         /// </summary>
@@ -35,7 +43,7 @@ namespace WeatherView
                 deleteIcon = true;
                 ExtractIcon.GetIcon(applicationFile, iconPath, false);
             }
-            string shortCut = Path.Combine(outPath, Path.GetFileNameWithoutExtension(applicationFile) + ".lnk");       
+            string shortCut = GetShortCutPath(applicationFile, outPath);
             IWshRuntimeLibrary.WshShell shell = new IWshRuntimeLibrary.WshShell();
             IWshRuntimeLibrary.IWshShortcut shut = (IWshRuntimeLibrary.IWshShortcut)shell.CreateShortcut(shortCut);
             
