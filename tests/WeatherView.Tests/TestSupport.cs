@@ -1,5 +1,8 @@
+using System;
 using System.Drawing;
+using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 // The forms, the cached configuration and the registry are shared by the whole process.
@@ -13,6 +16,19 @@ namespace WeatherView.Tests
         public static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        /// <summary>Raises an event of a form or control through its protected On... method.</summary>
+        public static void Raise(Control owner, string method, EventArgs e)
+        {
+            owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { e });
+        }
+
+        /// <summary>Closes every form the test left open.</summary>
+        public static void CloseOpenForms()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                form.Close();
         }
 
         /// <summary>Whether any pixel of the area differs between the two pictures.</summary>
