@@ -33,17 +33,16 @@ namespace WeatherView
         /// <param name="config"></param>
         public static void UpdateConnectionStringsConfig(string newName, string newConString, string newProviderName, Configuration config)
         {
-            // Existence is checked against the running application's loaded settings, not against
-            // the config passed in.
-            bool exist = false;
-            //remove子句文档说明不存在也不会报错，这里不判断直接remove也是可行的
-            //此处判断只是为了条理更清楚一些，也避免修改不必要的corrupt标志
-            if (ConfigurationManager.ConnectionStrings[newName] != null)
-                exist = true;
-            ConnectionStringSettings mySettings = new ConnectionStringSettings(newName, newConString, newProviderName);
             // With a null config, the executable's config is opened. The edit then lives only in
             // that local object and is never saved.
             config = config ?? ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+            // Existence is checked against the config that is edited.
+            bool exist = false;
+            //remove子句文档说明不存在也不会报错，这里不判断直接remove也是可行的
+            //此处判断只是为了条理更清楚一些，也避免修改不必要的corrupt标志
+            if (config.ConnectionStrings.ConnectionStrings[newName] != null)
+                exist = true;
+            ConnectionStringSettings mySettings = new ConnectionStringSettings(newName, newConString, newProviderName);
             if (exist)
             {
                 // Removing first lets the new entry replace the old one under the same name.
@@ -84,16 +83,16 @@ namespace WeatherView
         /// <param name="config"></param>
         public static void UpdateAppConfig(string newKey, string newValue, Configuration config)
         {
+            // As above, a null config means the change cannot be saved by the caller.
+            config = config ?? ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
             bool exist = false;
-            foreach (string key in ConfigurationManager.AppSettings)
+            foreach (string key in config.AppSettings.Settings.AllKeys)
             {
                 if (key == newKey)
                 {
                     exist = true;
                 }
             }
-            // As above, a null config means the change cannot be saved by the caller.
-            config = config ?? ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
             if (exist)
             {
                 // Remove-then-add makes the new value replace the old one.

@@ -10,6 +10,14 @@ namespace WeatherView
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                // The contents of the tabs not shown are no children of the form, so they are
+                // disposed here.
+                ((System.Windows.Forms.Control)tsbtnWeatherView.Tag).Dispose();
+                ((System.Windows.Forms.Control)tsbtnOption.Tag).Dispose();
+                ((System.Windows.Forms.Control)tsbtnAbout.Tag).Dispose();
+            }
             base.Dispose(disposing);
         }
 

@@ -73,7 +73,9 @@ namespace WeatherView
             grf.Clear(this.ForeColor);
             grf.DrawImage(UsrImage, new Rectangle(0, 0, UsrImage.Width, UsrImage.Height));
             grf.Dispose();
-            return GetAutoRgn(Image1, FrmTransColor);
+            GraphicsPath path = GetAutoRgn(Image1, FrmTransColor);
+            Image1.Dispose();
+            return path;
         }
 
         private Color BackgroundImageColor(Image image)
@@ -123,6 +125,7 @@ namespace WeatherView
                     }
                 }
             }
+            Point.Dispose();
             return graph;
         }
 

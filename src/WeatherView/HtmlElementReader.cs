@@ -11,7 +11,7 @@ namespace WeatherView
         /// Splits the children of one element into their outer HTML, in document order. Each pass
         /// takes the next child's opening tag, up to and including its first '&gt;', as the search
         /// key. It then cuts that child out and keeps the remainder. The loop stops when no '&gt;'
-        /// is left or the last child reaches the end.
+        /// is left, the next child does not close or the last child reaches the end.
         /// </summary>
         public static string[] GetSubElementOuterTexts(string elementHtml)
         {
@@ -25,10 +25,10 @@ namespace WeatherView
                 string firstSearchString = linkHtml.Substring(0, index + 1);
                 string outerText = GetElementOuterText(linkHtml,
                     firstSearchString, out readOffset);
+                // readOffset is 0 when no balanced element was found; the rest is not split.
+                if (readOffset == 0) break;
 
                 urlList.Add(outerText.Trim());
-                // readOffset is 0 when no balanced element was found, so the same text would be
-                // scanned again.
                 if (readOffset >= linkHtml.Length) break;
                 linkHtml = linkHtml.Substring(readOffset);
             }
@@ -198,7 +198,8 @@ namespace WeatherView
                             elementQueue.RemoveAt(elementQueue.Count - 1);
                             if (elementQueue.Count == 0)
                             {
-                                endIndex = i + 1;
+                                // i is the '/' just before the final '>'.
+                                endIndex = i;
                                 break;
                             }
                         }
@@ -238,9 +239,10 @@ namespace WeatherView
         }
 
         /// <summary>
-        /// Reads the name after '&lt;' and skips leading spaces. A '/' sets isEndElement, and the
-        /// name ends at the first space or '&gt;' after it begins. offset returns the number of
-        /// characters consumed.
+        /// Reads the name after '&lt;' and skips leading spaces. A '/' before the name sets
+        /// isEndElement, and the name ends at the first space, '/' or '&gt;' after it begins, so
+        /// the '/' of a self-closing "&lt;br/&gt;" is left to the caller. offset returns the
+        /// number of characters consumed.
         /// </summary>
         private static string GetElementName(string sourceHtml, int index, ref bool isEndElement, ref int offset)
         {
@@ -251,7 +253,7 @@ namespace WeatherView
                 char c = sourceHtml[i];
                 if (c != ' ' || !string.IsNullOrEmpty(eleName))
                 {
-                    if (!string.IsNullOrEmpty(eleName) && (c == ' ' || c == '>'))
+                    if (!string.IsNullOrEmpty(eleName) && (c == ' ' || c == '>' || c == '/'))
                         break;
 
                     if (c == '/')

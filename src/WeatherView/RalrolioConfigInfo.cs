@@ -48,7 +48,7 @@ namespace WeatherView
 
         #region 加载、保存配置
         /// <summary>
-        /// Reads the configuration only on the first call. Later calls return the cached object,
+        /// Reads the configuration until a read succeeds. Later calls return the cached object,
         /// including one stored by SaveConfig.
         /// </summary>
         public static RalrolioConfigInfo GetConfig()
@@ -57,16 +57,16 @@ namespace WeatherView
             {
                 if (s_RalrolioConfigInfo == null)
                 {
-                    s_RalrolioConfigInfo = new RalrolioConfigInfo();
+                    RalrolioConfigInfo info = new RalrolioConfigInfo();
 
-                    s_RalrolioConfigInfo.City = ConfigUtility.GetAppConfig(s_City);
+                    info.City = ConfigUtility.GetAppConfig(s_City);
 
                     // Each of these keys must hold "True" or "False" (in any case), or
                     // Boolean.Parse throws out of this method.
-                    s_RalrolioConfigInfo.ShowFutureWeather = Boolean.Parse(ConfigUtility.GetAppConfig(s_ShowFutureWeather));
-                    s_RalrolioConfigInfo.ShowNightWeather = Boolean.Parse(ConfigUtility.GetAppConfig(s_ShowNightWeather));
-                    s_RalrolioConfigInfo.ShowCalendar = Boolean.Parse(ConfigUtility.GetAppConfig(s_ShowCalendar));
-                    s_RalrolioConfigInfo.AutoRun = Boolean.Parse(ConfigUtility.GetAppConfig(s_AutoRun));
+                    info.ShowFutureWeather = Boolean.Parse(ConfigUtility.GetAppConfig(s_ShowFutureWeather));
+                    info.ShowNightWeather = Boolean.Parse(ConfigUtility.GetAppConfig(s_ShowNightWeather));
+                    info.ShowCalendar = Boolean.Parse(ConfigUtility.GetAppConfig(s_ShowCalendar));
+                    info.AutoRun = Boolean.Parse(ConfigUtility.GetAppConfig(s_AutoRun));
 
                     String color = ConfigUtility.GetAppConfig(s_FontColor);
 
@@ -84,12 +84,12 @@ namespace WeatherView
                             if (Regex.IsMatch(value, regexStr))//十六进制数值
                             {
                                 int regValue = Int32.Parse(value, System.Globalization.NumberStyles.HexNumber);
-                                s_RalrolioConfigInfo.FontColor = Color.FromArgb(regValue);
+                                info.FontColor = Color.FromArgb(regValue);
                             }
                             else
                             {
                                 // Text that is not hex is taken as a color name, such as "Red".
-                                s_RalrolioConfigInfo.FontColor = Color.FromName(color);
+                                info.FontColor = Color.FromName(color);
                             }
                         }
                         catch (Exception)
@@ -97,6 +97,9 @@ namespace WeatherView
 
                         }
                     }
+
+                    // Cached only once every value has been read, so a failed read is retried.
+                    s_RalrolioConfigInfo = info;
                 }
             }
             return s_RalrolioConfigInfo;

@@ -76,12 +76,15 @@ namespace WeatherView
             // backslash gives an empty string.
             string directoryName = filePath.Substring(0, filePath.LastIndexOf(@"\") + 1);
             start.SetValue("Path", directoryName, RegistryValueKind.String);
+            start.Close();
+            path.Close();
         }
 
         public static bool Exist(string name)
         {
             RegistryKey start = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\App Paths");
             string[] ss = start.GetSubKeyNames();
+            start.Close();
             foreach (string item in ss)
             {
                 // Compared case-insensitively, so differently cased names count as the same entry.

@@ -1,12 +1,13 @@
 using Microsoft;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.IO;
 
 namespace WeatherView
 {
     public class WallpaperUtility
     {
-        private const string strWallFileName = "E:\\WeatherWallpaper.bmp";
+        private static readonly string strWallFileName = Path.Combine(Path.GetTempPath(), "WeatherWallpaper.bmp");
         private static RalrolioWallpaperInfo s_WallpaperInfo;
 
 
@@ -23,16 +24,17 @@ namespace WeatherView
 
         #region 设置桌面
         /// <summary>
-        /// The picture is saved as a bitmap at a fixed path, overwriting any earlier file. The
-        /// style is written before the system call so the wallpaper is applied with it.
+        /// The picture is saved as a bitmap at a fixed path in the temporary folder, overwriting
+        /// any earlier file. The style is written before the system call so the wallpaper is
+        /// applied with it.
         /// </summary>
         public static void SetWallpaper(Image wallPicture, ImageLayoutPos wallpaperPos)
         {
             //保存选中的壁纸，保存到固定位置
             wallPicture.Save(strWallFileName, ImageFormat.Bmp);
 
-            //设置桌面图片样式为居中
-            SetWallpaperStyle(ImageLayoutPos.Centre);
+            //设置桌面图片样式
+            SetWallpaperStyle(wallpaperPos);
             Win32Api.SystemParametersInfo(20, 0, strWallFileName, 0x2);
         }
         #endregion

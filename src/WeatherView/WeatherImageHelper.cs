@@ -55,6 +55,7 @@ namespace WeatherView
             // Runs after Clear, so the desktop colour stays visible around a centred or zoomed
             // image that is smaller than the screen.
             DrawBroundImage(g, image, bound, m_wallpaperInfo.ImageLayoutPos);
+            if (image != null) image.Dispose();
 
             // Drawn last, so the weather overlay sits on top of the background.
             DrawWeatherImageAndInfo(g, bound);
@@ -172,6 +173,7 @@ namespace WeatherView
                 // X passed in is overwritten.
                 offset.X = (boundWidth - (int)strSize.Width) / 2;
                 this.DrawText(g, text, font, offset);
+                font.Dispose();
             }
         }
 
@@ -332,6 +334,8 @@ namespace WeatherView
             Font font = new Font(fontFamily, 20.0f, FontStyle.Bold, GraphicsUnit.Pixel);
 
             Point postion = new Point();
+            // Without its own icon the weather is laid out by the day icon's size.
+            Image icon = weather.WeatherIcon ?? this.WeatherInfo.DayWeather.WeatherIcon;
 
             postion.Y = 10;
             DrawText(g, weather.DateString, font, postion);
@@ -342,12 +346,12 @@ namespace WeatherView
             SizeF weatherStrDim = g.MeasureString(weather.WeatherType, font);
             // The weather type goes 30 px below the icon's midpoint, counted from the date line at
             // y=10. The wind line follows 20 px lower.
-            postion.Y += weather.WeatherIcon.Height / 2 + 30;
-            postion.X = (weather.WeatherIcon.Width - (int)weatherStrDim.Width) / 2;
+            postion.Y += icon.Height / 2 + 30;
+            postion.X = (icon.Width - (int)weatherStrDim.Width) / 2;
             this.DrawText(g, weather.WeatherType, font, postion);
 
             weatherStrDim = g.MeasureString(weather.Wind, font);
-            postion.X = (weather.WeatherIcon.Width - (int)weatherStrDim.Width) / 2;
+            postion.X = (icon.Width - (int)weatherStrDim.Width) / 2;
             postion.Y += 20;
             this.DrawText(g, weather.Wind, font, postion);
 
@@ -380,11 +384,11 @@ namespace WeatherView
         /// <param name="offset">绘制偏移量</param>
         private void DrawWeatherImage(Graphics g, Image img, Point offset)
         {
-            // With a null image no translation is applied. Text drawn afterwards lands relative to
-            // the untranslated origin instead.
+            // The translation is applied even with a null image, so the text drawn afterwards
+            // still lands in its own panel.
+            g.TranslateTransform(offset.X, offset.Y);
             if (img != null)
             {
-                g.TranslateTransform(offset.X, offset.Y);
                 //矩形定义
                 Rectangle bounds = new Rectangle(0, 0, img.Width, img.Height);
                 //绘制背景图

@@ -91,7 +91,11 @@ namespace WeatherView.Tests
                 Raise(title, "OnMouseMove", LeftButton);
                 Assert.Equal(new Point(start.X + 30, start.Y - 20), frm.Location);
 
-                Raise(Field<ShapeButton>(frm, "btnClose"), "OnMouseUp", LeftButton);
+                ShapeButton close = Field<ShapeButton>(frm, "btnClose");
+                Raise(close, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
+                Raise(close, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 40, 5, 0));
+                Assert.False(frm.IsDisposed);
+                Raise(close, "OnMouseUp", LeftButton);
                 Assert.True(frm.IsDisposed);
             }
             finally

@@ -1,6 +1,8 @@
 using System.Collections.Generic;
+using System.Drawing;
 using System.Windows.Forms;
 using Dalbetra.Windows.Forms;
+using WELROFEN.Library.Controls;
 using Xunit;
 using static WeatherView.Tests.TestSupport;
 
@@ -39,6 +41,29 @@ namespace WeatherView.Tests
                 frm.ShowOptionItemOnly();
                 Assert.Same(option.Tag, center.Controls[0]);
                 Assert.False(about.IsSelected);
+            }
+        }
+
+        [Fact]
+        public void PanelExRunsPaintHandlersAndCoversTheUndrawnEdgesOfA3DBorder()
+        {
+            using (Form form = new Form())
+            using (PanelEx panel = new PanelEx())
+            using (Bitmap image = new Bitmap(20, 20))
+            using (Graphics g = Graphics.FromImage(image))
+            {
+                form.BackColor = Color.Yellow;
+                form.Controls.Add(panel);
+                panel.Size = new Size(20, 20);
+                panel.BorderStyle = PanelBorderStyle.Sunken;
+                panel.UnDrawBorder = UnDrawBorder.Right | UnDrawBorder.Bottom;
+                int painted = 0;
+                panel.Paint += delegate { painted++; };
+
+                Raise(panel, "OnPaint", new PaintEventArgs(g, panel.ClientRectangle));
+                Assert.Equal(1, painted);
+                Assert.Equal(Color.Yellow.ToArgb(), image.GetPixel(18, 10).ToArgb());
+                Assert.Equal(Color.Yellow.ToArgb(), image.GetPixel(10, 18).ToArgb());
             }
         }
     }

@@ -1,7 +1,9 @@
 using System;
 using System.Configuration;
+using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
+using WeatherView.Controls;
 using Xunit;
 using static WeatherView.Tests.TestSupport;
 
@@ -48,6 +50,60 @@ namespace WeatherView.Tests
             {
                 RalrolioConfigInfo.SaveConfig(original);
             }
+        }
+
+        [Fact]
+        public void ConfigEditsCheckTheConfigTheyChangeAndAFailedReadIsNotCached()
+        {
+            Configuration first = ConfigUtility.GetConfiguration();
+            string saved = File.ReadAllText(first.FilePath);
+            try
+            {
+                ConfigUtility.UpdateConnectionStringsConfig("Weather", "a", "", first);
+                ConfigUtility.SaveConfig(first);
+                Configuration second = ConfigUtility.GetConfiguration();
+                ConfigUtility.UpdateConnectionStringsConfig("Weather", "b", "", second);
+                Assert.Equal("b", second.ConnectionStrings.ConnectionStrings["Weather"].ConnectionString);
+            }
+            finally
+            {
+                File.WriteAllText(first.FilePath, saved);
+            }
+
+            // A config file without the flags, read in a domain of its own.
+            string file = Path.GetFullPath("flagless.config");
+            File.WriteAllText(file, "<configuration><appSettings /></configuration>");
+            AppDomainSetup setup = new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = file };
+            AppDomain domain = AppDomain.CreateDomain("flagless", null, setup);
+            try
+            {
+                domain.DoCallBack(GetConfigTwice);
+                Assert.Equal(2, domain.GetData("failures"));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
+
+        private static void GetConfigTwice()
+        {
+            int failures = 0;
+            for (int i = 0; i < 2; i++)
+            {
+                try { RalrolioConfigInfo.GetConfig(); }
+                catch (ArgumentNullException) { failures++; }
+            }
+            AppDomain.CurrentDomain.SetData("failures", failures);
+        }
+
+        [Fact]
+        public void ColorCollectionFindsAnAddedColorByItsName()
+        {
+            CustomColorCollection colors = new CustomColorCollection();
+            colors.Add(Color.White);
+            colors.Add(Color.Red);
+            Assert.Equal(1, colors.IndexOf("Red"));
         }
     }
 }

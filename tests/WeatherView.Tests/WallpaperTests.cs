@@ -34,11 +34,13 @@ namespace WeatherView.Tests
                 image.Save(picture, ImageFormat.Png);
             }
             SetDesktop(picture, "2", "0");
+            string wallpaper = Path.Combine(Path.GetTempPath(), "WeatherWallpaper.bmp");
+            File.Delete(wallpaper);
 
             WeatherUtility.ShowWeatherToWallPaper();
 
             Rectangle screen = Screen.PrimaryScreen.Bounds;
-            using (Bitmap wall = new Bitmap("E:\\WeatherWallpaper.bmp"))
+            using (Bitmap wall = new Bitmap(wallpaper))
             {
                 Assert.Equal(screen.Size, wall.Size);
                 Assert.Equal(Color.DarkGreen.ToArgb(), wall.GetPixel(screen.Width / 4, screen.Height / 2).ToArgb());
@@ -50,6 +52,11 @@ namespace WeatherView.Tests
                 Assert.Equal("0", key.GetValue("WallpaperStyle"));
                 Assert.Equal("0", key.GetValue("TileWallpaper"));
             }
+
+            using (Bitmap small = new Bitmap(8, 8))
+                WallpaperUtility.SetWallpaper(small, ImageLayoutPos.Tiled);
+            using (RegistryKey key = Registry.CurrentUser.OpenSubKey(DesktopKey))
+                Assert.Equal("1", key.GetValue("TileWallpaper"));
         }
 
         [Theory]

@@ -46,6 +46,11 @@ namespace WeatherView.Tests
             Assert.Equal("a.png", HtmlElementReader.GetUrl("background:URL(a.png) no-repeat"));
             Assert.Empty(HtmlElementReader.GetUrl("color:red"));
             Assert.Equal("x y", HtmlElementReader.GetElementPropertyValue("<div title='x y'>t</div>", "TITLE"));
+
+            // A self-closing child ends at its own '>', "<br/>" closes nothing, and a last child
+            // that never closes ends the split.
+            Assert.Equal(new[] { "<img src=\"x\"/>", "<p>a<br/>b</p>" },
+                HtmlElementReader.GetSubElementOuterTexts("<div><img src=\"x\"/><p>a<br/>b</p><br></div>"));
         }
     }
 }

@@ -43,6 +43,12 @@ namespace WeatherView.Tests
                     config.ShowNightWeather = false;
                     view.DrawCurrentDayWeather();
                     Assert.False(Differs(background, Render(view), night));
+
+                    // Without a night icon the night text still goes to the night area.
+                    config.ShowNightWeather = true;
+                    info.NightWeather.WeatherIcon = null;
+                    view.DrawCurrentDayWeather();
+                    Assert.True(Differs(background, Render(view), night));
                 }
             }
             finally

@@ -85,7 +85,8 @@ namespace WeatherView.Controls
 
         public int IndexOf(string ColorName)
         {
-            return m_Array.IndexOf(ColorName);
+            // The list holds Color values, so the name is resolved the way the name indexer does.
+            return m_Array.IndexOf(System.Drawing.Color.FromName(ColorName));
         }
 
         #endregion

@@ -221,6 +221,7 @@ namespace WELROFEN.Library.Controls
         /// <param name="e"></param>
         protected override void OnPaint(PaintEventArgs e)
         {
+            base.OnPaint(e);
             PanelBorderStyle borderStyle = this._borderStyle;
             if (borderStyle == PanelBorderStyle.None)
             {
@@ -293,24 +294,26 @@ namespace WELROFEN.Library.Controls
         private void DrawBorderLine3D(Graphics graphics, Border3DStyle border3D)
         {
             Color ParentColor = this.GetParentColor(this);
+            SolidBrush brush = new SolidBrush(ParentColor);
             // Each flagged edge is covered with the parent colour so the panel looks open on that
             // side. The strips are 2 pixels, as wide as a 3D border.
             if ((this._unDrawBorder & UnDrawBorder.Top) == UnDrawBorder.Top)
             {
-                graphics.FillRectangle(new SolidBrush(ParentColor), 0, 0, this.Width - 1, 2);
+                graphics.FillRectangle(brush, 0, 0, this.Width - 1, 2);
             }
             if ((this._unDrawBorder & UnDrawBorder.Left) == UnDrawBorder.Left)
             {
-                graphics.FillRectangle(new SolidBrush(ParentColor), 0, 0, 2, this.Height - 1);
+                graphics.FillRectangle(brush, 0, 0, 2, this.Height - 1);
             }
             if ((this._unDrawBorder & UnDrawBorder.Right) == UnDrawBorder.Right)
             {
-                graphics.FillRectangle(new SolidBrush(ParentColor), this.Width - 1, 0, 3, this.Height - 1);
+                graphics.FillRectangle(brush, this.Width - 2, 0, 2, this.Height - 1);
             }
             if ((this._unDrawBorder & UnDrawBorder.Bottom) == UnDrawBorder.Bottom)
             {
-                graphics.FillRectangle(new SolidBrush(ParentColor), 0, this.Height - 1, this.Width - 1, 2);
+                graphics.FillRectangle(brush, 0, this.Height - 2, this.Width - 1, 2);
             }
+            brush.Dispose();
         }
         /// <summary>
         /// Draws each edge that is not flagged in UnDrawBorder. Right and bottom lines sit at

@@ -336,9 +336,10 @@ namespace WELROFEN.Library.Controls
         }
         protected override void OnMouseUp(MouseEventArgs e)
         {
-            // Click is raised before the base handler and the toggle logic. It fires on every
-            // mouse-up, for any button, and its EventArgs is null.
-            OnClick(null);
+            // Click is raised before the base handler and the toggle logic, only for a left-button
+            // release over the control.
+            if (e.Button == MouseButtons.Left && this.ClientRectangle.Contains(e.Location))
+                OnClick(e);
             base.OnMouseUp(e);
             if (isToggle)
             {
@@ -387,8 +388,8 @@ namespace WELROFEN.Library.Controls
         {
             // The top-left pixel is taken as the transparent color. A shape image must have its
             // background at (0,0).
-            System.Drawing.Bitmap bit = new Bitmap(image);
-            return bit.GetPixel(0, 0);
+            using (System.Drawing.Bitmap bit = new Bitmap(image))
+                return bit.GetPixel(0, 0);
         }
         /// <summary>
         /// 获取Image对象的区域
@@ -428,6 +429,7 @@ namespace WELROFEN.Library.Controls
                         gp.AddRectangle(new Rectangle(x0, y, (x1 - x0 + 1), 1));
                 }
             }
+            bitmap.Dispose();
             return gp;
         }
         /// <summary>
