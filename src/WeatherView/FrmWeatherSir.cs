@@ -68,13 +68,13 @@ namespace WeatherView
             // and image pixels exactly equal to ForeColor, become transparent.
             Image UsrImage = this.BackgroundImage;
             Color FrmTransColor = this.ForeColor;
-            Image Image1 = new Bitmap(this.Width, this.Height);
-            Graphics grf = Graphics.FromImage(Image1);
+            Image canvas = new Bitmap(this.Width, this.Height);
+            Graphics grf = Graphics.FromImage(canvas);
             grf.Clear(this.ForeColor);
             grf.DrawImage(UsrImage, new Rectangle(0, 0, UsrImage.Width, UsrImage.Height));
             grf.Dispose();
-            GraphicsPath path = GetAutoRgn(Image1, FrmTransColor);
-            Image1.Dispose();
+            GraphicsPath path = GetAutoRgn(canvas, FrmTransColor);
+            canvas.Dispose();
             return path;
         }
 
@@ -95,26 +95,26 @@ namespace WeatherView
 
             int StartX = 0;  //起始点
             int EndX = 0;    //结束点
-            Bitmap Point = null;
+            Bitmap bitmap = null;
             // The image is rescaled to ClientSize, so region coordinates are client coordinates.
-            Point = new Bitmap(img, ClientSize);
+            bitmap = new Bitmap(img, ClientSize);
             GraphicsPath graph = new GraphicsPath();
             // Scans each row and adds one rectangle, 1 pixel high, for each run of non-transparent
             // pixels. For example, a row of two transparent pixels, three opaque ones and one
             // transparent one adds a rectangle at x=2 with width 3. Pixels are compared by ToArgb,
             // so alpha must match as well.
-            for (int i = 0; i < Point.Height; i++)
+            for (int i = 0; i < bitmap.Height; i++)
             {
                 int j = 0;
-                while (j < Point.Width)
+                while (j < bitmap.Width)
                 {
-                    if (Point.GetPixel(j, i).ToArgb() == transColor.ToArgb())
+                    if (bitmap.GetPixel(j, i).ToArgb() == transColor.ToArgb())
                     {
                         j++;
                         continue;
                     }
                     StartX = j;
-                    while (j < Point.Width && Point.GetPixel(j, i).ToArgb() != transColor.ToArgb())
+                    while (j < bitmap.Width && bitmap.GetPixel(j, i).ToArgb() != transColor.ToArgb())
                     {
                         j++;
                     }
@@ -125,7 +125,7 @@ namespace WeatherView
                     }
                 }
             }
-            Point.Dispose();
+            bitmap.Dispose();
             return graph;
         }
 

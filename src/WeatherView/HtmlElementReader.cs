@@ -15,25 +15,25 @@ namespace WeatherView
         /// </summary>
         public static string[] GetSubElementOuterTexts(string elementHtml)
         {
-            string linkHtml = GetSubElementOuterText(elementHtml);
-            List<string> urlList = new List<string>();
+            string childrenHtml = GetSubElementOuterText(elementHtml);
+            List<string> elementList = new List<string>();
             int readOffset = 0;
             while (true)
             {
-                int index = linkHtml.IndexOf('>');
+                int index = childrenHtml.IndexOf('>');
                 if (index == -1) break;
-                string firstSearchString = linkHtml.Substring(0, index + 1);
-                string outerText = GetElementOuterText(linkHtml,
+                string firstSearchString = childrenHtml.Substring(0, index + 1);
+                string outerText = GetElementOuterText(childrenHtml,
                     firstSearchString, out readOffset);
                 // readOffset is 0 when no balanced element was found; the rest is not split.
                 if (readOffset == 0) break;
 
-                urlList.Add(outerText.Trim());
-                if (readOffset >= linkHtml.Length) break;
-                linkHtml = linkHtml.Substring(readOffset);
+                elementList.Add(outerText.Trim());
+                if (readOffset >= childrenHtml.Length) break;
+                childrenHtml = childrenHtml.Substring(readOffset);
             }
 
-            return urlList.ToArray();
+            return elementList.ToArray();
         }
 
         public static string GetElementPropertyValue(string elementHtml, string propertyName)

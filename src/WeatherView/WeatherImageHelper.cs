@@ -75,14 +75,14 @@ namespace WeatherView
             }
 
             Point position = new Point();
-            int point = 10;
+            int margin = 10;
             // Example: on a 1920x1080 screen with a 256x256 icon, the day panel's origin is (1654,
             // 10). The night panel's origin is (1654, 1080-256-60 = 764).
             int weatherX = srcBounds.Width - weatherIcon.Width;
             int weatherY = srcBounds.Height - weatherIcon.Height;
 
-            position.X = weatherX - point;
-            position.Y = point;
+            position.X = weatherX - margin;
+            position.Y = margin;
             DrawCurrentDayWeather(g, this.WeatherInfo, position);
 
             // No transform reset happens before these calls. The city text is therefore drawn
@@ -99,7 +99,7 @@ namespace WeatherView
 
             if (m_config.ShowNightWeather)
             {
-                position.Y = weatherY - 6 * point;
+                position.Y = weatherY - 6 * margin;
                 DrawCurrentNightWeather(g, this.WeatherInfo, position);
             }
 
@@ -153,8 +153,8 @@ namespace WeatherView
             {
                 // Each space-separated part of the wind text gets its own line. Repeated spaces
                 // produce no empty lines.
-                string[] Wind = weather.Wind.Split(new string[] { " " }, StringSplitOptions.RemoveEmptyEntries);
-                foreach (string wind in Wind)
+                string[] winds = weather.Wind.Split(new string[] { " " }, StringSplitOptions.RemoveEmptyEntries);
+                foreach (string wind in winds)
                 {
                     offset.Y += 15;
                     DrawFutureWeatherText(g, boundWidth, ref offset, wind, 12);
@@ -231,46 +231,46 @@ namespace WeatherView
             FontFamily fontFamily = new FontFamily("幼圆");
             Font font = new Font(fontFamily, 24.0f, FontStyle.Bold, GraphicsUnit.Pixel);
 
-            SizeF cityDim = g.MeasureString(m_config.City, font);
+            SizeF textDim = g.MeasureString(m_config.City, font);
 
             Point postion = new Point();
 
             // Each line is centred under the icon. Its Y is accumulated from the line before, so
             // reordering lines changes the spacing.
-            postion.X = (weatherInfo.DayWeather.WeatherIcon.Width - (int)cityDim.Width) / 2;
+            postion.X = (weatherInfo.DayWeather.WeatherIcon.Width - (int)textDim.Width) / 2;
             postion.Y += beginPosY + 20;
             DrawText(g, m_config.City, font, postion);
             font.Dispose();
 
             font = new Font(fontFamily, 20.0f, FontStyle.Bold, GraphicsUnit.Pixel);
-            string city = "天气预报";
+            string title = "天气预报";
 
-            cityDim = g.MeasureString(city, font);
-            postion.X = (weatherInfo.DayWeather.WeatherIcon.Width - (int)cityDim.Width) / 2;
+            textDim = g.MeasureString(title, font);
+            postion.X = (weatherInfo.DayWeather.WeatherIcon.Width - (int)textDim.Width) / 2;
             postion.Y += 29;
-            DrawText(g, city, font, postion);
+            DrawText(g, title, font, postion);
             font.Dispose();
 
             //Solar date
             font = new Font(fontFamily, 16.0f, FontStyle.Bold, GraphicsUnit.Pixel);
             string source = WeatherInfo.DayWeather.Date.ToString("yyyy年M月d日");
 
-            cityDim = g.MeasureString(source, font);
-            postion.X = (weatherInfo.DayWeather.WeatherIcon.Width - (int)cityDim.Width) / 2;
+            textDim = g.MeasureString(source, font);
+            postion.X = (weatherInfo.DayWeather.WeatherIcon.Width - (int)textDim.Width) / 2;
             postion.Y += 25;
             DrawText(g, source, font, postion);
 
             //Day of Week
             string dayOfWeek = "星期" + "日一二三四五六".Substring((int)WeatherInfo.DayWeather.Date.DayOfWeek, 1);
-            cityDim = g.MeasureString(dayOfWeek, font);
-            postion.X = (weatherInfo.DayWeather.WeatherIcon.Width - (int)cityDim.Width) / 2;
+            textDim = g.MeasureString(dayOfWeek, font);
+            postion.X = (weatherInfo.DayWeather.WeatherIcon.Width - (int)textDim.Width) / 2;
             postion.Y += 21;
             DrawText(g, dayOfWeek, font, postion);
 
             //Lunar date
             string cnCalendar = "农历" + weatherInfo.DayWeather.GetCNDate();
-            cityDim = g.MeasureString(cnCalendar, font);
-            postion.X = (weatherInfo.DayWeather.WeatherIcon.Width - (int)cityDim.Width) / 2;
+            textDim = g.MeasureString(cnCalendar, font);
+            postion.X = (weatherInfo.DayWeather.WeatherIcon.Width - (int)textDim.Width) / 2;
             postion.Y += 21;
             DrawText(g, cnCalendar, font, postion);
 
@@ -300,16 +300,16 @@ namespace WeatherView
             Font fontTemp = new Font(fontFamily, 30.0f, FontStyle.Bold, GraphicsUnit.Pixel);
             SizeF tempDim = g.MeasureString(weatherInfo.DayWeather.Temperature, fontTemp);
 
-            Font fontFellText = new Font(fontFamily, 16.0f, FontStyle.Bold, GraphicsUnit.Pixel);
-            SizeF wenduStrDim = g.MeasureString(weatherInfo.BodyFeelText, fontFellText);
+            Font fontFeelText = new Font(fontFamily, 16.0f, FontStyle.Bold, GraphicsUnit.Pixel);
+            SizeF feelTextDim = g.MeasureString(weatherInfo.BodyFeelText, fontFeelText);
 
-            Font fontFellTemp = new Font(fontFamily, 20.0f, FontStyle.Bold, GraphicsUnit.Pixel);
-            SizeF tiguanStrDim = g.MeasureString(weatherInfo.BodyFeelTemperature, fontFellTemp);
+            Font fontFeelTemp = new Font(fontFamily, 20.0f, FontStyle.Bold, GraphicsUnit.Pixel);
+            SizeF feelTempDim = g.MeasureString(weatherInfo.BodyFeelTemperature, fontFeelTemp);
 
             Point position = new Point();
             // Temperature, feel label and feel value are centred as one group, then nudged 5 px
             // right. The later -5 cancels this between the first two pieces.
-            position.X += (weatherInfo.DayWeather.WeatherIcon.Width - (int)(tempDim.Width + wenduStrDim.Width + tiguanStrDim.Width)) / 2 + 5;
+            position.X += (weatherInfo.DayWeather.WeatherIcon.Width - (int)(tempDim.Width + feelTextDim.Width + feelTempDim.Width)) / 2 + 5;
             position.Y += weatherInfo.DayWeather.WeatherIcon.Height / 2 + 6;
             this.DrawText(g, weatherInfo.DayWeather.Temperature, fontTemp, position);
 
@@ -317,15 +317,15 @@ namespace WeatherView
             // The smaller fonts are pushed down so their baselines roughly line up with the 30 px
             // temperature. The 20 px value rises 4 px back from the 16 px label.
             position.Y += 14;
-            this.DrawText(g, weatherInfo.BodyFeelText, fontFellText, position);
+            this.DrawText(g, weatherInfo.BodyFeelText, fontFeelText, position);
 
-            position.X += (int)wenduStrDim.Width;
+            position.X += (int)feelTextDim.Width;
             position.Y -= 4;
-            this.DrawText(g, weatherInfo.BodyFeelTemperature, fontFellTemp, position);
+            this.DrawText(g, weatherInfo.BodyFeelTemperature, fontFeelTemp, position);
 
             fontTemp.Dispose();
-            fontFellText.Dispose();
-            fontFellTemp.Dispose();
+            fontFeelText.Dispose();
+            fontFeelTemp.Dispose();
         }
 
         private void DrawWeatherText(Graphics g, RalrolioWeather weather)
@@ -371,9 +371,9 @@ namespace WeatherView
 
             // The hint is set on the shared Graphics and stays in effect for later drawing.
             g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
-            Brush pen = new SolidBrush(m_config.FontColor);
-            g.DrawString(drawString, font, pen, pos);
-            pen.Dispose();
+            Brush brush = new SolidBrush(m_config.FontColor);
+            g.DrawString(drawString, font, brush, pos);
+            brush.Dispose();
         }
 
         /// <summary>

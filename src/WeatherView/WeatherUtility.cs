@@ -193,22 +193,22 @@ namespace WeatherView
         private static Image GetUrlImage(string sourceHtml, 
             string firstSearchStr)
         {
-            Image wuFengImage =null;
+            Image image =null;
             try
             {          
-                string wuFengDiv = HtmlElementReader.GetElementOuterText(sourceHtml, firstSearchStr);
+                string imageDiv = HtmlElementReader.GetElementOuterText(sourceHtml, firstSearchStr);
                 // A missing or blank element yields a null image, and no request is made.
-                if (!string.IsNullOrWhiteSpace(wuFengDiv))
+                if (!string.IsNullOrWhiteSpace(imageDiv))
                 {                       
-                    string windUrl = HtmlElementReader.GetUrl(wuFengDiv);
-                    wuFengImage = HtmlElementReader.GetImagefromUrl(windUrl);
+                    string imageUrl = HtmlElementReader.GetUrl(imageDiv);
+                    image = HtmlElementReader.GetImagefromUrl(imageUrl);
                 }
             }
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
             }
-            return wuFengImage;        
+            return image;        
         }
 
 
