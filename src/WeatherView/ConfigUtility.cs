@@ -13,7 +13,7 @@ namespace WeatherView
         {
             // The indexer returns null for an unknown name, so a missing entry throws
             // NullReferenceException here.
-            string connectionString = ConfigurationManager.ConnectionStrings[connectionName].ConnectionString.ToString();
+            string connectionString = ConfigurationManager.ConnectionStrings[connectionName].ConnectionString;
             return connectionString;
         }
 

@@ -95,7 +95,7 @@ namespace WeatherView
 
             int StartX = 0;  //起始点
             int EndX = 0;    //结束点
-            Bitmap bitmap = null;
+            Bitmap bitmap;
             // The image is rescaled to ClientSize, so region coordinates are client coordinates.
             bitmap = new Bitmap(img, ClientSize);
             GraphicsPath graph = new GraphicsPath();
@@ -134,8 +134,7 @@ namespace WeatherView
         /// </summary>
         private void BuildRegionPathd()
         {
-            GraphicsPath gp;
-            gp = gp = this.GetRgnPath();
+            GraphicsPath gp = this.GetRgnPath();
             // The path is disposed only after the region has been built from it.
             this.Region = new Region(gp);
             gp.Dispose();

@@ -49,7 +49,6 @@ namespace WeatherView
 
             string inputString = elementHtml.Replace("\r", "").Replace("\n", "").Replace("\t", "");
             inputString = Regex.Replace(inputString, strRemoveRegex, "").Trim();
-            Regex.Match(inputString, propertyRegex);
             // An unmatched pattern gives an empty Value. IndexOf then returns -1, and Substring(0)
             // keeps the empty string, so the result is empty.
             string match = Regex.Match(inputString, propertyRegex).Value;
@@ -80,7 +79,6 @@ namespace WeatherView
             if (!string.IsNullOrWhiteSpace(urlString))
             {
                 int index1 = urlString.IndexOf('(');
-                int index2 = urlString.IndexOf(')');
                 url = urlString.Substring(index1 + 1, urlString.Length - index1 - 2);
             }
             return url;
@@ -274,9 +272,7 @@ namespace WeatherView
         /// </summary>
         public static System.Drawing.Image GetImagefromUrl(string Url)
         {
-            System.Drawing.Image img = null;
-            img = System.Drawing.Image.FromStream(new MemoryStream(GetImageBytes(Url)));
-            return img;
+            return System.Drawing.Image.FromStream(new MemoryStream(GetImageBytes(Url)));
         }
 
 

@@ -32,11 +32,8 @@ namespace WeatherView
         /// </summary>
         public static void CreateShortCut(string applicationFile, string outPath, string descrition, string argument)
         {
-            string application = string.Empty;
-
-            string iconPath = string.Empty;
-            application = Path.GetFileNameWithoutExtension(applicationFile);
-            iconPath = Path.Combine(Path.GetDirectoryName(applicationFile), application + ".ico");
+            string application = Path.GetFileNameWithoutExtension(applicationFile);
+            string iconPath = Path.Combine(Path.GetDirectoryName(applicationFile), application + ".ico");
             bool deleteIcon = false;
             if (!File.Exists(iconPath))
             {

@@ -38,7 +38,7 @@ namespace WeatherView
             Image image = null;
             // Even when the converted file exists, nothing is loaded unless WallPaperDirectory is
             // also set.
-            if (!string.IsNullOrWhiteSpace(strWallpaperPath) && !string.IsNullOrWhiteSpace((m_wallpaperInfo.WallPaperDirectory)))
+            if (!string.IsNullOrWhiteSpace(strWallpaperPath) && !string.IsNullOrWhiteSpace(m_wallpaperInfo.WallPaperDirectory))
             {
                 image = Image.FromFile(strWallpaperPath);
             }

@@ -49,10 +49,8 @@ namespace WeatherView
         public static bool GetConnectedState()
         {
             int dwFlag = 0;
-            bool result = false;
             // Only the returned result is used; the flags written to dwFlag are discarded.
-            result = WeatherUtility.InternetGetConnectedState(ref dwFlag, 0);
-            return result;
+            return WeatherUtility.InternetGetConnectedState(ref dwFlag, 0);
         }
      
 

@@ -51,7 +51,7 @@ namespace WeatherView.Controls
                     throw new System.ArgumentNullException();
 
                 // The name is resolved with Color.FromName; the stored items are never consulted.
-                return System.Drawing.Color.FromName(szColor); ;
+                return System.Drawing.Color.FromName(szColor);
             }
         }
 

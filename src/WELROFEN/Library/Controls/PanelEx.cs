@@ -321,7 +321,6 @@ namespace WELROFEN.Library.Controls
         /// </summary>
         private void DrawBorderLine(Graphics graphics, Pen pen)
         {
-            Color ParentColor = this.GetParentColor(this);
             if ((this._unDrawBorder & UnDrawBorder.Top) != UnDrawBorder.Top)
             {
                 graphics.DrawLine(pen, 0, 0, this.Width, 0);

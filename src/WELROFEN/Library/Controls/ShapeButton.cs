@@ -403,7 +403,7 @@ namespace WELROFEN.Library.Controls
             // rectangle one pixel high. For example, a row T T X X X T gives the rectangle x=2,
             // width 3.
             int x0 = 0, x1 = 0;
-            System.Drawing.Bitmap bitmap = null;
+            System.Drawing.Bitmap bitmap;
 
             // The image is scaled to ClientSize first, so the shape matches the control's current
             // size, not the image's own size.
@@ -487,7 +487,7 @@ namespace WELROFEN.Library.Controls
                     this.Region = new Region(g);
                     g.Dispose();
                 }
-                else if (g == null)
+                else
                 {
                     this.Region = null;
                 }
